@@ -1,0 +1,8 @@
+using UnityEngine;
+public class Starter : MonoBehaviour {
+
+	void Start () {
+		 
+		Application.LoadLevel(1);
+	}
+}
