@@ -60,9 +60,13 @@ namespace UnityEngine
 		// A contact between two objects: OnCollisionEnter2D on both.
 		public static void Collide(GameObject a, GameObject b) => Contact(a, b, "OnCollisionEnter2D", o => new Collision2D(o));
 
-		// A trigger between two objects: OnTriggerEnter2D, or OnTriggerExit2D when they part, on both.
-		public static void Trigger(GameObject a, GameObject b, bool exit = false) =>
-			Contact(a, b, exit ? "OnTriggerExit2D" : "OnTriggerEnter2D", o => o.GetComponent<Collider2D>() ?? o.AddComponent<Collider2D>());
+		// A trigger between two objects: OnTriggerEnter2D on both, with the other's collider.
+		public static void Trigger(GameObject a, GameObject b) => Contact(a, b, "OnTriggerEnter2D", Collider);
+
+		// Two objects that met in a trigger part: OnTriggerExit2D on both.
+		public static void TriggerExit(GameObject a, GameObject b) => Contact(a, b, "OnTriggerExit2D", Collider);
+
+		static object Collider(GameObject o) => o.GetComponent<Collider2D>() ?? o.AddComponent<Collider2D>();
 
 		static void Contact(GameObject a, GameObject b, string message, Func<GameObject, object> of)
 		{
