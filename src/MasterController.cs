@@ -52,6 +52,20 @@ public class MasterController : MonoBehaviour {
 		Application.LoadLevel(1);
 	}
 
+	public void SoundOnOff()
+	{
+		if(PlayerPrefs.GetInt("Sound")==1)
+		{
+		PlayerPrefs.SetInt("Sound", 0);
+		SoundOn.SetActive(false);
+		}
+		else
+		{
+		PlayerPrefs.SetInt("Sound", 1);
+		SoundOn.SetActive(true);
+		}
+	}
+
 	public void More()
 	{
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.talvavio.levelme");
