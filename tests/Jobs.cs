@@ -306,6 +306,16 @@ public class Jobs
 				var (g, _) = Touch(script, tag, contact);
 				Assert.True(g.GetComponent<AudioSource>().played.Count == sound, script.Name + " with Sound " + sound);
 			}
+
+		PlayerPrefs.SetInt("Sound", 1);
+		var (skate, _) = Touch(typeof(SoundSkate), "Untagged", null);
+		var body = skate.GetComponent<Rigidbody2D>();
+		EngineLoop.Frame(0.5f);
+		body.Sleep();
+		EngineLoop.Frame(1);
+		body.WakeUp();
+		EngineLoop.Frame(1);
+		Assert.Equal(2, skate.GetComponent<AudioSource>().played.Count);
 	}
 
 	[Fact]
