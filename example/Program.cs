@@ -27,6 +27,15 @@ static class Program
 	static void Build(int level)
 	{
 		Console.WriteLine("-- scene " + level + " loaded");
+		if (level == 0)
+		{
+			var boot = Make("Boot");
+			boot.AddComponent<googleads>().AddInterstitial = "example-interstitial";
+			boot.AddComponent<CheckScript>().leaderboard = "example-leaderboard";
+			boot.AddComponent<Purchase>();
+			boot.SetActive(true);
+			return;
+		}
 		if (level == 2)
 		{
 			Make("Starter").AddComponent<Starter>().gameObject.SetActive(true);
@@ -81,12 +90,7 @@ static class Program
 	static void Main()
 	{
 		SceneManager.sceneLoaded += Build;
-		Console.WriteLine("-- scene 0 (boot)");
-		var boot = Make("Boot");
-		boot.AddComponent<googleads>().AddInterstitial = "example-interstitial";
-		boot.AddComponent<CheckScript>().leaderboard = "example-leaderboard";
-		boot.AddComponent<Purchase>();
-		boot.SetActive(true);
+		Build(0);
 		Frames(3);
 		Show("game scene");
 
