@@ -36,7 +36,8 @@ public class ItemAppearing : MonoBehaviour {
 				Items[i].SetActive(false);
 			}
 
-			cheek = false;
+			cheek = true;
+			return;
 		}
 
 

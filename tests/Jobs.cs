@@ -228,7 +228,7 @@ public class Jobs
 		EngineLoop.Frame(0);
 		PlayerPrefs.SetInt("GameOver", 1);
 		EngineLoop.Frame(2);
-		EngineLoop.Frame(0);
+		EngineLoop.Frame(2);
 		u.Bee1();
 		Assert.DoesNotContain(items, i => i.activeSelf);
 		Assert.DoesNotContain(EngineLoop.scene, o => o.name.EndsWith("(Clone)"));
