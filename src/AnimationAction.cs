@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class AnimationAction : MonoBehaviour {
-	bool chek;
+	bool canBlast;
 	Animator Anim;
 	public AudioClip soud;
 	AudioSource Audio;
@@ -11,7 +11,7 @@ public class AnimationAction : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-		chek = true;
+		canBlast = true;
 		Anim = GetComponent<Animator>();
 	}
 
@@ -24,7 +24,7 @@ public class AnimationAction : MonoBehaviour {
 
 	void OnCollisionEnter2D(Collision2D col)
 	{
-		if (col.gameObject.tag == "Candle"&&chek)
+		if (col.gameObject.tag == "Candle"&&canBlast)
 		{
 			col.gameObject.SetActive(false);
 			Anim.SetBool("Blast", true);
@@ -33,7 +33,7 @@ public class AnimationAction : MonoBehaviour {
 			Audio.PlayOneShot(soud);
 			}
 			Invoke("SetFalse", 0.8f);
-			chek = false;
+			canBlast = false;
 			
 		}
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class BoneAnim : MonoBehaviour {
-	bool chek;
+	bool canBlast;
 	Animator Anim;
 	public AudioClip soud;
 	AudioSource Audio;
@@ -11,13 +11,13 @@ public class BoneAnim : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-		chek = true;
+		canBlast = true;
 		Anim = GetComponent<Animator>();
 	}
 	
 	void OnCollisionEnter2D(Collision2D col)
 	{
-		if (col.gameObject.tag == "Balance"&&chek)
+		if (col.gameObject.tag == "Balance"&&canBlast)
 		{
 			if(PlayerPrefs.GetInt("Sound")==1)
 			{
@@ -25,7 +25,7 @@ public class BoneAnim : MonoBehaviour {
 			}
 		Anim.SetBool("Blast", true);
 		Invoke("SetFalse", 0.8f);
-		chek = false;
+		canBlast = false;
 		}
 	}
 

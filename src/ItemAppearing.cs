@@ -4,15 +4,15 @@ public class ItemAppearing : MonoBehaviour {
 	public float timeLeft;
 
 	public GameObject[] Items;
-	bool chek;
-	bool cheek;
-	 int x;
+	bool spawning;
+	bool stopped;
+	 int nextItem;
 	// Use this for initialization
 	void Awake () 
 	{
-		x=0;
-		chek = true;
-		cheek = false;
+		nextItem=0;
+		spawning = true;
+		stopped = false;
 	
 		for (int i = 0; i < Items.Length; ++i)
 		{
@@ -24,7 +24,7 @@ public class ItemAppearing : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		if (cheek)
+		if (stopped)
 		{
 			return;
 		}
@@ -36,7 +36,7 @@ public class ItemAppearing : MonoBehaviour {
 				Items[i].SetActive(false);
 			}
 
-			cheek = true;
+			stopped = true;
 			return;
 		}
 
@@ -44,16 +44,16 @@ public class ItemAppearing : MonoBehaviour {
 		timeLeft += Time.deltaTime * 0.5f;
 
 
-		if (chek)
+		if (spawning)
 		{
-			if ((int)timeLeft== x)
+			if ((int)timeLeft== nextItem)
 			{
-				Items[x].SetActive(true);
-				x = x + 1;
+				Items[nextItem].SetActive(true);
+				nextItem = nextItem + 1;
 			
-				if (x == Items.Length)
+				if (nextItem == Items.Length)
 				{
-					chek = false;
+					spawning = false;
 				}
 
 			}

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class Level13Missle : MonoBehaviour {
 
-	bool chek;
+	bool canBlast;
 	Animator Anim;
 	// Use this for initialization
 	void Start () {
-		chek = true;
+		canBlast = true;
 		Anim = GetComponent<Animator>();
 	}
 	
@@ -19,11 +19,11 @@ public class Level13Missle : MonoBehaviour {
 
 	void OnCollisionEnter2D(Collision2D col)
 	{
-		if (col.gameObject.tag == "Balance" && chek)
+		if (col.gameObject.tag == "Balance" && canBlast)
 		{
 			Anim.SetBool("Blast", true);
 			Invoke("SetFalse", 0.8f);
-			chek = false;
+			canBlast = false;
 
 		}
 	}

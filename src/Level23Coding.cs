@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class Level23Coding : MonoBehaviour {
 	public GameObject[] Slate;
-	 bool btn1;
-	 bool btn2;
-	 bool btn3;
+	 bool slate1Hidden;
+	 bool slate2Hidden;
+	 bool slate3Hidden;
 
 	public AudioClip soud;
 	AudioSource Audio;
@@ -15,7 +15,7 @@ public class Level23Coding : MonoBehaviour {
 		   {
 			    Slate[i].SetActive(false);
 		   }
-		 btn1 = btn2 = btn3 = true;
+		 slate1Hidden = slate2Hidden = slate3Hidden = true;
 	}
 
 	void Update()
@@ -24,7 +24,7 @@ public class Level23Coding : MonoBehaviour {
 
 	void OnCollisionEnter2D(Collision2D col)
 	{
-		if(col.gameObject.tag=="Coin"&&btn1)
+		if(col.gameObject.tag=="Coin"&&slate1Hidden)
 		{
 			col.gameObject.SetActive(false);
 			if(PlayerPrefs.GetInt("Sound")==1)
@@ -32,10 +32,10 @@ public class Level23Coding : MonoBehaviour {
 			Audio.PlayOneShot(soud);
 			}
 			Slate[0].SetActive(true);
-			btn1 = false;
+			slate1Hidden = false;
 
 		}
-		else if (col.gameObject.tag == "Coin" && btn2)
+		else if (col.gameObject.tag == "Coin" && slate2Hidden)
 		{
 			col.gameObject.SetActive(false);
 			if(PlayerPrefs.GetInt("Sound")==1)
@@ -43,10 +43,10 @@ public class Level23Coding : MonoBehaviour {
 			Audio.PlayOneShot(soud);
 			}
 			Slate[1].SetActive(true);
-			btn2 = false;
+			slate2Hidden = false;
 		
 		}
-		else if (col.gameObject.tag == "Coin" && btn3)
+		else if (col.gameObject.tag == "Coin" && slate3Hidden)
 		{
 			col.gameObject.SetActive(false);
 
@@ -56,7 +56,7 @@ public class Level23Coding : MonoBehaviour {
 			}
 
 			Slate[2].SetActive(true);
-			btn3 = false;
+			slate3Hidden = false;
 
 		}
 		if(col.gameObject.tag=="Coin1")

@@ -4,110 +4,110 @@ public class UpwordInstance : MonoBehaviour {
 
 	public GameObject[] clone;
 	int t;
-	bool Chk;
+	bool canSpawn;
 	void Awake()
 	{
-		Chk = true;
+		canSpawn = true;
 	}
 
 
 	void OnEnable()
 	{
-		Chk = true;
+		canSpawn = true;
 	}
 
 	// Update is called once per frame
 	void Update () {
 		if (PlayerPrefs.GetInt("GameOver") == 1)
 		{
-			Chk = false;
+			canSpawn = false;
 		}
 		else
 		{
-			Chk = true;
+			canSpawn = true;
 		}
 	}
 
 	public void Bee1()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 		Instantiate(clone[0]);
 		}
 	}
 	public void Bee2()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[1]);
 		}
 	}
 	public void Bee3()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[2]);
 		}
 	}
 	public void Bee4()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[3]);
 		}
 	}
 	public void Bee5()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[4]);
 		}
 	}
 	public void Bee6()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[5]);
 		}
 	}
 	public void Bee7()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[6]);
 		}
 	}
 	public void Bee8()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[7]);
 		}
 	}
 	public void Bee9()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[8]);
 		}
 	}
 	public void Bee10()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[9]);
 		}
 	}
 	public void Bee11()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[10]);
 		}
 	}
 	public void Bee12()
 	{
-		if (Chk)
+		if (canSpawn)
 		{
 			Instantiate(clone[11]);
 		}
