@@ -10,13 +10,13 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job of shared/jobs.md, then the rules they rest on. Each test starts as a fresh run of the game.
-public class Jobs
+// One test for each thing the game does, then the rules they rest on. Each test starts as a fresh run of the game.
+public class GameTests
 {
 	static readonly AudioClip clip = new AudioClip("clip", 1);
 	readonly StringWriter log = new StringWriter();
 
-	public Jobs()
+	public GameTests()
 	{
 		EngineLoop.Reset();
 		typeof(Purchase).GetField("m_StoreController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
